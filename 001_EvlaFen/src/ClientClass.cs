@@ -1,0 +1,25 @@
+namespace EvlaFen
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// A runtime-callable wrapper for the client coclass. Creating it activates the COM object
+    /// registered under this CLSID.
+    /// </summary>
+    [Guid("16E5EEA0-5AFD-11d3-982B-00A0C993B3DF")]
+    [TypeLibType((short) 2L)]
+    [ClassInterface((short) 0)]
+    [ComImport]
+    public class ClientClass : IClient, Client, IKRT_Object
+    {
+        /// <summary>
+        /// The body is supplied by the runtime, which forwards the call to the COM object.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Connect([In] selrario_connect_mode mode, [In] short recursive);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void RemoveChild([In, MarshalAs(UnmanagedType.Interface)] IKRT_Children Child);
+    }
+}
