@@ -17,6 +17,12 @@ namespace EvlaFen
         /// <summary>
         /// The body is supplied by the runtime, which forwards the call to the COM object.
         /// </summary>
+        [DispId(1)]
+        public virtual extern string Server { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(2)]
+        public virtual extern object VendorInfo { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
+        [DispId(3)]
+        public virtual extern object Groups { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Connect([In] selrario_connect_mode mode, [In] short recursive);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -14,6 +14,12 @@ namespace EvlaFen
     [ClassInterface((short) 0)]
     public class GroupClass : IGroup, Group, IKRT_Object
     {
+        [DispId(1)]
+        public virtual extern int UpdateRate { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(2)]
+        public virtual extern double Deadband { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(3)]
+        public virtual extern object Items { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Connect([In] selrario_connect_mode mode, [In] short recursive);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -15,6 +15,18 @@ namespace EvlaFen
     [ClassInterface((short) 0)]
     public class ItemClass : IItem, Item, _IKRT_EventEvents_Event, IKRT_Object
     {
+        [DispId(1)]
+        public virtual extern string ItemID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0)]
+        public virtual extern object Value { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnPropertyChange(_IKRT_EventEvents_OnPropertyChangeEventHandler h);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnPropertyChange(_IKRT_EventEvents_OnPropertyChangeEventHandler h);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnChange(_IKRT_EventEvents_OnChangeEventHandler h);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnChange(_IKRT_EventEvents_OnChangeEventHandler h);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Connect([In] selrario_connect_mode mode, [In] short recursive);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -15,6 +15,14 @@ namespace EvlaFen
     [TypeLibType((short) 2L)]
     public class ItemOutClass : IItemOut, ItemOut, _IKRT_EventEvents_Event, IKRT_Object
     {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnPropertyChange(_IKRT_EventEvents_OnPropertyChangeEventHandler h);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnPropertyChange(_IKRT_EventEvents_OnPropertyChangeEventHandler h);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnChange(_IKRT_EventEvents_OnChangeEventHandler h);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnChange(_IKRT_EventEvents_OnChangeEventHandler h);
         /// <summary>
         /// Forwarded by the runtime to the COM object's IKRT_Object vtable slot.
         /// </summary>

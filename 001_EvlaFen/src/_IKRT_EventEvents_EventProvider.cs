@@ -173,6 +173,35 @@ namespace EvlaFen
         }
 
         /// <summary>
+        /// Unadvises every sink and releases the connection point. Like every finalizer it lets no
+        /// exception out.
+        /// </summary>
+        public void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        _IKRT_EventEvents_SinkHelper helper = (_IKRT_EventEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
         /// Finalize is called directly and the finalizer is then suppressed, so cleanup runs only
         /// once.
         /// </summary>

@@ -1,10 +1,9 @@
 using System;
-using CyveDex.Configuration;
 using CyveDex.Channels;
 
 namespace CyveDex.Servers.OpcClient
 {
-	public class Client : CyveDex.Objects.Object
+	public class Client : CyveDex.Object
 	{
 		private EvlaFen.ClientClass opcClient;
 		private string serverName;

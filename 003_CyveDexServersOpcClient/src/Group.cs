@@ -3,7 +3,7 @@ using CyveDex.Channels;
 
 namespace CyveDex.Servers.OpcClient
 {
-	public class Group : CyveDex.Objects.Object
+	public class Group : CyveDex.Object
 	{
 		private EvlaFen.GroupClass opcGroup;
 		private Client client;
@@ -99,7 +99,7 @@ namespace CyveDex.Servers.OpcClient
 				return;
 			}
 
-			Object groups = client.OpcClient.Groups;
+			object groups = client.OpcClient.Groups;
 			EvlaFen.GroupCollectionClass groupCollection = groups as EvlaFen.GroupCollectionClass;
 			// The group is added and then looked up again under this fixed name.
 			string groupName = "Group1";

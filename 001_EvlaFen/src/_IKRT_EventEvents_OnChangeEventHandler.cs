@@ -1,0 +1,4 @@
+namespace EvlaFen
+{
+    public delegate void _IKRT_EventEvents_OnChangeEventHandler(object Sender);
+}
