@@ -54,7 +54,7 @@ namespace EvlaFen
         /// string.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName][return: MarshalAs(UnmanagedType.IDispatch)]
-        public virtual extern object get_FindObject([MarshalAs(UnmanagedType.BStr), Out, In] ref string Path);
+        public virtual extern object get_FindObject([MarshalAs(UnmanagedType.BStr)] ref string Path);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Connect([In] selrario_connect_mode mode, [In] short recursive);
     }

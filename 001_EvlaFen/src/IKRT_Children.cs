@@ -42,7 +42,7 @@ namespace EvlaFen
         /// by-ref.
         /// </summary>
         [return: MarshalAs(UnmanagedType.IDispatch)][SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        object get_FindObject([Out, MarshalAs(UnmanagedType.BStr), In] ref string Path);
+        object get_FindObject([MarshalAs(UnmanagedType.BStr)] ref string Path);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Connect([In] selrario_connect_mode mode, [In] short recursive);
     }

@@ -40,7 +40,7 @@ namespace EvlaFen
         /// Path is an in/out BSTR; the COM side can rewrite the caller's string.
         /// </summary>
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)]
-        public virtual extern object get_FindObject([MarshalAs(UnmanagedType.BStr), Out, In] ref string Path);
+        public virtual extern object get_FindObject([MarshalAs(UnmanagedType.BStr)] ref string Path);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Connect([In] selrario_connect_mode mode, [In] short recursive);
     }

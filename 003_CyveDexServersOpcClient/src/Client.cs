@@ -1,9 +1,11 @@
 using System;
+using System.Runtime.Serialization;
 using CyveDex.Channels;
 
 namespace CyveDex.Servers.OpcClient
 {
-	public class Client : CyveDex.Object
+	[Serializable]
+	public class Client : CyveDex.Object, ISerializable
 	{
 		private EvlaFen.ClientClass opcClient;
 		private string serverName;
@@ -11,6 +13,29 @@ namespace CyveDex.Servers.OpcClient
 		public Client()
 		{
 		}
+		#region ISerializable Members
+
+		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			GetObjectData(info,context);
+		}
+
+		protected new void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			base.GetObjectData(info,context);
+			info.AddValue("Server", serverName);
+		}
+
+		protected Client(SerializationInfo info, StreamingContext context):base(info, context)
+		{
+			try
+			{
+				serverName = (string)info.GetValue("Server", typeof(string));
+			}
+			catch
+			{}
+		}
+		#endregion
 
 		protected internal EvlaFen.ClientClass OpcClient
 		{

@@ -1,9 +1,11 @@
 using System;
+using System.Runtime.Serialization;
 using CyveDex.Channels;
 
 namespace CyveDex.Servers.OpcClient
 {
-	public class Group : CyveDex.Object
+	[Serializable]
+	public class Group : CyveDex.Object, ISerializable
 	{
 		private EvlaFen.GroupClass opcGroup;
 		private Client client;
@@ -15,6 +17,43 @@ namespace CyveDex.Servers.OpcClient
 		public Group()
 		{
 		}
+		#region ISerializable Members
+
+		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			GetObjectData(info,context);
+		}
+
+		protected new void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			base.GetObjectData(info,context);
+			info.AddValue("Client", clientName);
+			info.AddValue("UpdateRate", updateRate);
+			info.AddValue("DeadBand", deadBand);
+		}
+
+		protected Group(SerializationInfo info, StreamingContext context):base(info, context)
+		{
+			try
+			{
+				clientName = (string)info.GetValue("Client", typeof(string));
+			}
+			catch
+			{}
+			try
+			{
+				updateRate = (double)info.GetValue("UpdateRate", typeof(double));
+			}
+			catch
+			{}
+			try
+			{
+				deadBand = (double)info.GetValue("DeadBand", typeof(double));
+			}
+			catch
+			{}
+		}
+		#endregion
 
 		protected internal EvlaFen.GroupClass OpcGroup
 		{

@@ -404,6 +404,7 @@ namespace CyveDex.Servers.OpcClient.Design
 		private void Set_button_Click(object sender, System.EventArgs e)		
 		{
 			set_value();
+			OnDone();
 		}
 
 		/// <summary>
