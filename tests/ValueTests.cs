@@ -54,6 +54,7 @@ namespace CyveDex.Tests
             Assert.True(Values.Values.True > Values.Values.False);
             Assert.False(new Double(double.NaN) < 1.0);
             Assert.False(new Double(double.NaN) > 1.0);
+            Assert.True(new DateTime(new System.DateTime(2003, 1, 1, 12, 34, 56)) < new DateTime(new System.DateTime(2003, 1, 2, 0, 0, 1)));
         }
 
         [Fact]
@@ -64,7 +65,7 @@ namespace CyveDex.Tests
             Assert.Equal("{1.00, 2.50}", new DoubleArray(new[] { 1.0, 2.5 }).ToString("F2", CultureInfo.InvariantCulture));
             Assert.Equal("{}", new DoubleArray(new double[0]).ToString());
             Assert.Equal("True", Values.Values.True.ToString());
-            Assert.Equal(56.0, new DateTime(new System.DateTime(2003, 1, 1, 12, 34, 56)).ToDouble());
+            Assert.Equal(new System.DateTime(2003, 1, 1, 12, 34, 56).ToOADate(), new DateTime(new System.DateTime(2003, 1, 1, 12, 34, 56)).ToDouble());
             Assert.Equal("???", new Value().ToString());
         }
 
@@ -86,7 +87,7 @@ namespace CyveDex.Tests
             Assert.Equal("{2.5}", TypeDescriptor.GetConverter(typeof(DoubleArray)).ConvertFrom("2.5").ToString());
             Assert.Equal("{NaN}", TypeDescriptor.GetConverter(typeof(DoubleArray)).ConvertFrom("1, 2").ToString());
             Value date = (Value)TypeDescriptor.GetConverter(typeof(DateTime)).ConvertFrom("2003-01-01 12:34:56");
-            Assert.Equal(56.0, date.ToDouble());
+            Assert.Equal(new System.DateTime(2003, 1, 1, 12, 34, 56).ToOADate(), date.ToDouble());
             Assert.Null(doubles.ConvertFrom(null, null, 2.5));
         }
     }

@@ -44,14 +44,15 @@ namespace CyveDex
 			{
 				objChildren = new ChannelCollection();
 				// A stored entry that is not a ChannelCollection leaves Children null. If GetValue
-				// throws, the empty collection from the previous line remains, with no search
-				// handler attached.
+				// throws, the load fails rather than going on with the children lost.
 				objChildren = info.GetValue("Children", objChildren.GetType()) as ChannelCollection;
 				if (objChildren != null)
 					objChildren.ObjectSearch += new ObjectSearchEventHandler(Children_OnObjectSearch);
 			}
 			catch
-			{}
+			{
+				throw;
+			}
 		}
 		#endregion
 		[Description("The objects children collection."),
@@ -66,6 +67,8 @@ namespace CyveDex
 				// object and then its parent.
 				if (objChildren != value)
 				{
+					if (objChildren != null)
+						objChildren.ObjectSearch -= new ObjectSearchEventHandler(Children_OnObjectSearch);
 					objChildren = value;
 					if (objChildren != null)
 						objChildren.ObjectSearch += new ObjectSearchEventHandler(Children_OnObjectSearch);

@@ -68,10 +68,17 @@ namespace CyveDex
 		{
 			while(true)
 			{
-				// A handler that throws ends this loop for good; the thread has no catch, so
-				// updates stop for all subscribers.
-				if(Update != null)
-					Update();
+				// The handlers are read once, so a handler removed meanwhile cannot leave a null to
+				// call. A handler that throws misses this tick alone; the others still run.
+				UpdateEventHandler update = Update;
+				if(update != null)
+					foreach(UpdateEventHandler handler in update.GetInvocationList())
+						try
+						{
+							handler();
+						}
+						catch(Exception)
+						{}
 				// The sleep follows the handlers, so the real period is 20 ms plus handler time,
 				// and a slow handler stretches every tick.
 				Thread.Sleep(updateRate);

@@ -150,7 +150,7 @@ namespace CyveDex.Channels
 		/// </summary>
 		[CategoryAttribute("Numeric"),
 		Description("Minimum value of channel.  This is used to set the scales of display components such as the dial.  It will not limit the values accepted by this Channel."),
-		DefaultValue(0)]
+		DefaultValue(0.0)]
 		public double Minimum
 		{
 			get {return min;}
@@ -165,7 +165,7 @@ namespace CyveDex.Channels
 		}
 		[CategoryAttribute("Numeric"),
 		Description("Maximum value of channel.  This is used to set the scales of display components such as the dial.  It will not limit the values accepted by this Channel."),
-		DefaultValue(100)]
+		DefaultValue(100.0)]
 		public double Maximum
 		{
 			get {return max;}

@@ -121,14 +121,12 @@ namespace CyveDex.Values
 
 		#region Value Overrides
 		/// <summary>
-		/// Convert the value to a double value (the seconds component).
+		/// Convert the value to a double value (the OLE Automation date: days since 30 December 1899).
 		/// </summary>
 		/// <returns></returns>
 		public override double ToDouble()
 		{
-			// Only the seconds field is returned, e.g. 12:34:56 gives 56, so comparison operators
-			// on DateTime values ignore the rest of the date and time.
-			return val.Second;
+			return val.ToOADate();
 		}
 		/// <summary>
 		/// Convert the value to a string.
