@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using CyveDex.Servers.OpcClient;
@@ -91,6 +93,17 @@ namespace CyveDex.Tests
             Press(item, "5", "Set");
             Assert.Equal(0.0, Press(item, "abc", "Set"));
             Assert.Equal(0.0, OpcServer.Read("Valve.Position"));
+
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(2.5, Press(item, "2", ".", "5", "Set"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

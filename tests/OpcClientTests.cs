@@ -77,12 +77,16 @@ namespace CyveDex.Tests
         }
 
         [Fact]
-        public void UpdateRateReachesTheServerGroupInMilliseconds()
+        public void EachGroupGetsItsOwnServerGroupWithItsUpdateRateInMillisecondsAndDeadBand()
         {
             Server server = Plant("Client", "Tank.Rate");
+            Group other = new Group();
+            other.Client = "Client";
+            other.UpdateRate = 1;
+            server.Children.Add("Other", other);
             server.Connect();
             Group group = (Group)server.FindObject("Group");
-            Assert.Equal(250, ServerGroup(group).UpdateRate);
+            Assert.Equal(new object[] { 250, 0.5, 1000 }, new object[] { ServerGroup(group).UpdateRate, ServerGroup(group).Deadband, ServerGroup(other).UpdateRate });
 
             group.UpdateRate = 0.0005;
             group.DeadBand = 1.5;

@@ -65,7 +65,7 @@ namespace CyveDex.Servers.OpcClient
 		{
 			get
 			{
-				return opcClient.VendorInfo.ToString();
+				return opcClient == null ? null : opcClient.VendorInfo.ToString();
 			}
 		}
 

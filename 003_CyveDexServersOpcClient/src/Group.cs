@@ -140,8 +140,9 @@ namespace CyveDex.Servers.OpcClient
 
 			object groups = client.OpcClient.Groups;
 			EvlaFen.GroupCollectionClass groupCollection = groups as EvlaFen.GroupCollectionClass;
-			// The group is added and then looked up again under this fixed name.
-			string groupName = "Group1";
+			// The group is added and then looked up again under this object's name, so each
+			// Group has a server group of its own.
+			string groupName = Name;
 			groupCollection.Add(groupName);
 			groups = groupCollection.get_FindObject(ref groupName);
 
@@ -149,6 +150,7 @@ namespace CyveDex.Servers.OpcClient
 			if(opcGroup!=null)
 			{
 				opcGroup.UpdateRate = (int)(this.updateRate*1000.0);
+				opcGroup.Deadband = this.deadBand;
 			}
 		}
 

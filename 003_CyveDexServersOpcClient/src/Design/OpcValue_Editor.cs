@@ -332,8 +332,8 @@ namespace CyveDex.Servers.OpcClient.Design
 
 		/// <summary>
 		/// Tries named constants first, then an optional leading sign, then a number in the current
-		/// culture. Anything that does not parse is written as text: "−2.5" becomes -2.5, "abc"
-		/// stays text.
+		/// culture, where the keypad's period stands for the culture's decimal separator. Anything
+		/// that does not parse is written as text: "−2.5" becomes -2.5, "abc" stays text.
 		/// </summary>
 		private void set_value()
 		{
@@ -379,7 +379,7 @@ namespace CyveDex.Servers.OpcClient.Design
 			// NumberStyles.Any also accepts group separators, currency symbols and parentheses, so
 			// "(5)" parses as -5.
 			parsedValue = Double.TryParse(
-				valueText,
+				valueText.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator),
 				System.Globalization.NumberStyles.Any,
 				System.Globalization.NumberFormatInfo.CurrentInfo,
 				out realValue);
@@ -483,6 +483,7 @@ namespace CyveDex.Servers.OpcClient.Design
 					ctrl.Done +=new CyveDex.Servers.OpcClient.Design.ItemEditorControl.DoneEventHandler(Done);
 					// And this shows the modal control.
 					edSvc.DropDownControl( ctrl );
+					ctrl.Dispose();
 				}
 			}
 			return value;
