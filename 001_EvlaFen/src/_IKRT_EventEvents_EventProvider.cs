@@ -78,8 +78,9 @@ namespace EvlaFen
             Monitor.Enter(this);
             try
             {
-                // Before any handler is added the list is null, so this dereference throws.
-                int count = this.m_aEventSinkHelpers.Count;
+                // Before any handler is added, and after the last is removed, the list is null and
+                // there is nothing to remove.
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
                 {
@@ -143,7 +144,7 @@ namespace EvlaFen
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
                 {
@@ -173,8 +174,8 @@ namespace EvlaFen
         }
 
         /// <summary>
-        /// Unadvises every sink and releases the connection point. Like every finalizer it lets no
-        /// exception out.
+        /// Unadvises every sink and releases the connection point, letting no exception out. It is a
+        /// plain method, not a destructor, so Dispose can call it and the GC never does.
         /// </summary>
         public void Finalize()
         {
@@ -202,8 +203,7 @@ namespace EvlaFen
         }
 
         /// <summary>
-        /// Finalize is called directly and the finalizer is then suppressed, so cleanup runs only
-        /// once.
+        /// Runs the cleanup in Finalize, which C# lets Dispose call because it is a plain method.
         /// </summary>
         public void Dispose()
         {
